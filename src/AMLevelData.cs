@@ -117,11 +117,13 @@ public class AMLevelData : ADKCore.ADKData, ADKCore.IXmlStorage {
 	#region IXmlStorage 멤버
 
 	public void XmlDeserialize(string serialize) {
-		
+		AMLevelData amLevelData = XMLSerializer.Deserialize<AMLevelData>(serialize);
+		System.Array.Resize(ref this.levelInfos, amLevelData.levelInfos.Length);
+		System.Array.Copy(amLevelData.levelInfos, this.levelInfos, amLevelData.levelInfos.Length);
 	}
 
 	public string XmlSerialize() {
-		return string.Empty;
+		return XMLSerializer.Serialize<AMLevelData>(this);
 	}
 
 	#endregion

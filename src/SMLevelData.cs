@@ -103,11 +103,13 @@ public class SMLevelData : ADKCore.ADKData, ADKCore.IXmlStorage {
 	#region IXmlStorage 멤버
 
 	public void XmlDeserialize(string serialize) {
-		
+		SMLevelData smLevelData = XMLSerializer.Deserialize<SMLevelData>(serialize);
+		System.Array.Resize(ref this.levelInfos, smLevelData.levelInfos.Length);
+		System.Array.Copy(smLevelData.levelInfos, this.levelInfos, smLevelData.levelInfos.Length);
 	}
 
 	public string XmlSerialize() {
-		return string.Empty;
+		return XMLSerializer.Serialize<SMLevelData>(this);
 	}
 
 	#endregion
