@@ -43,7 +43,7 @@ public static class Program {
 			questData.ClearedQuestBlock = true;
 		}
 		if(questData.IsQuestClear) {
-			gameData.AddQuestCleardCount = 1;
+			gameData.AddQuestClearedCount = 1;
 		}
 		Console.WriteLine("quest cleared: {0}, quests cleared in game: {1}", questData.IsQuestClear, gameData.questClearedCount);
 		

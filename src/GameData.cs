@@ -57,7 +57,7 @@ public class GameData : ADKCore.ADKData {	// 게임 진행 데이터
 		}
 	}
 	
-	public int AddQuestCleardCount {
+	public int AddQuestClearedCount {
 		set {
 			questClearedCount += value;
 		}

@@ -18,7 +18,7 @@ public class GameDataTests {
 		game.IncreaseScore = 100;
 		game.IncreaseScore = 50;
 		game.IncreaseCombo = 3;
-		game.AddQuestCleardCount = 1;
+		game.AddQuestClearedCount = 1;
 		game.AddQuestClearedTotalCount = 4;
 		Assert.Equal(2, game.gameLevel);
 		Assert.Equal(150, game.score);
