@@ -127,10 +127,8 @@ public class PlayerData : ADKCore.ADKData {
 				// The count is written first; Load reads it to size the array before reading each
 				// StageRecord_i key.
 				PlayerPrefs.SetInt("ClearedStage", ClearedStage);					
-				string revRecordSaveKey = string.Empty;
 				for(int i = 0; i < ClearedStage; ++i) {
-					revRecordSaveKey = string.Format("StageRecord_{0}", i);
-					PlayerPrefs.SetInt(revRecordSaveKey, stageMode.stageRecords[i]);	
+					PlayerPrefs.SetInt(string.Format("StageRecord_{0}", i), stageMode.stageRecords[i]);	
 				}
 				
 				PlayerPrefsX.SetBool("Music", IsMusic);
@@ -158,10 +156,8 @@ public class PlayerData : ADKCore.ADKData {
 			int count = PlayerPrefs.GetInt("ClearedStage");
 			// Resizes to the saved count, dropping any in-memory records beyond it.
 			System.Array.Resize(ref stageMode.stageRecords, count);
-			string revRecordLoadKey = string.Empty;
 			for(int i = 0; i < ClearedStage; ++i) {
-				revRecordLoadKey = string.Format("StageRecord_{0}", i);
-				stageMode.stageRecords[i] = PlayerPrefs.GetInt(revRecordLoadKey, 0);
+				stageMode.stageRecords[i] = PlayerPrefs.GetInt(string.Format("StageRecord_{0}", i), 0);
 			}
 			
 			// Music and sound default to on when no value has been saved.
